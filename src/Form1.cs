@@ -37,14 +37,14 @@ namespace PicFilterWindowsFormsApp1
             if (e.KeyCode == Keys.Return)
             {
                 int preMax = maxIndex;
-                // A value that is not a number or is below 1 resets the limit to 6, and existing
-                // tabs are not told about it.
+                // A value that is not a number or is below 1 resets the limit to 6; existing
+                // tabs are told whenever the limit changed, the reset included.
                 if (!int.TryParse(textBox1_maxIndex.Text, out maxIndex)|| maxIndex<1)
                 {
                     textBox1_maxIndex.Text = "6";
                     maxIndex = 6;
                 }
-                else if (preMax != maxIndex)
+                if (preMax != maxIndex)
                 {
                     // Only the tabs that already exist are updated; new tabs get maxIndex when
                     // they are created.
@@ -151,7 +151,7 @@ namespace PicFilterWindowsFormsApp1
                 int[,] kernel = new int[tar.layerCount, tar.layerCount];
                 for (int n = 0; n < tar.layerCount; n++)
                     for (int m = 0; m < tar.layerCount; m++)
-                        if (!int.TryParse((tar.dataGridView1_martix[n, m].Value as string), out kernel[n, m]))
+                        if (!int.TryParse((tar.dataGridView1_martix[m, n].Value as string), out kernel[n, m]))
                         {
                             MessageBox.Show("Please reconfirm every matrix and try again.", "Matrix Trans Error");
                             return;
