@@ -29,7 +29,18 @@ namespace PicFilterWindowsFormsApp1
             string[] files = e.Data.GetData(DataFormats.FileDrop, false) as string[];
             if (files == null || files.Length == 0) return;
             string path = files[0];
-            pictureBox1_input.Image = Image.FromFile(path);
+            // A file that is not a picture leaves the input as it was. The picture is copied so the
+            // file is not kept locked, and the picture it replaces is released.
+            try
+            {
+                using (Image image = Image.FromFile(path))
+                {
+                    Image old = pictureBox1_input.Image;
+                    pictureBox1_input.Image = new Bitmap(image);
+                    if (old != null) old.Dispose();
+                }
+            }
+            catch { }
         }
 
         private void textBox1_maxIndex_KeyDown(object sender, KeyEventArgs e)
@@ -283,7 +294,9 @@ namespace PicFilterWindowsFormsApp1
                     // Saves a copy rather than the image shown in the PictureBox.
                     Bitmap bmap = new Bitmap(pictureBox2_output.Image);
                     //拷贝一张图片，使用传入路径的方式保存启动图像的文件
-                    bmap.Save(saveFileDialog1.FileName, pictureBox2_output.Image.RawFormat);
+                    // The data follows the chosen filter: jpg, gif, png or jpeg.
+                    System.Drawing.Imaging.ImageFormat[] formats = { System.Drawing.Imaging.ImageFormat.Jpeg, System.Drawing.Imaging.ImageFormat.Gif, System.Drawing.Imaging.ImageFormat.Png, System.Drawing.Imaging.ImageFormat.Jpeg };
+                    bmap.Save(saveFileDialog1.FileName, formats[saveFileDialog1.FilterIndex - 1]);
                     bmap.Dispose();
                     MessageBox.Show("Saved.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }

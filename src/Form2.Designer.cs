@@ -84,6 +84,7 @@ namespace PicFilterWindowsFormsApp1
             this.dataGridView1_martix.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dataGridView1_martix.Size = new System.Drawing.Size(371, 288);
             this.dataGridView1_martix.TabIndex = 7;
+            this.dataGridView1_martix.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridView1_martix_CellBeginEdit);
             this.dataGridView1_martix.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_martix_CellMouseEnter);
             this.dataGridView1_martix.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_martix_CellValueChanged);
             this.dataGridView1_martix.MouseLeave += new System.EventHandler(this.dataGridView1_martix_MouseLeave);

@@ -91,8 +91,8 @@ namespace PicFilterWindowsFormsApp1
             this.resetMartix();
         }
         /// <summary>
-        /// Every cell is set to "0" and the centre to "1", giving an identity kernel with divisor
-        /// 1. For a 5x5 grid the centre is [2,2].
+        /// Every cell is set to "0" on white and the centre to "1" on pink, giving an identity kernel
+        /// with divisor 1. For a 5x5 grid the centre is [2,2].
         /// </summary>
         private void resetMartix()
         {
@@ -103,6 +103,7 @@ namespace PicFilterWindowsFormsApp1
                 for (int j = 0; j < this.layerCount; j++)
                 {
                     this.dataGridView1_martix[i, j].Value = "0";
+                    this.dataGridView1_martix[i, j].Style.BackColor = Color.White;
                 }
             }
             dataGridView1_martix.BackgroundColor = Color.White;
@@ -139,8 +140,9 @@ namespace PicFilterWindowsFormsApp1
         }
 
         /// <summary>
-        /// Only edits made while the mouse is over the grid are handled (valueChange set by
-        /// MouseEnter/MouseMove); programmatic writes such as resetMartix pass through untouched.
+        /// Only edits begun by the user or made while the mouse is over the grid are handled
+        /// (valueChange set by CellBeginEdit/MouseEnter/MouseMove); programmatic writes such as
+        /// resetMartix pass through untouched.
         /// Cleared at the end so the writes below don't re-enter.
         /// </summary>
         private void dataGridView1_martix_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -189,6 +191,11 @@ namespace PicFilterWindowsFormsApp1
                 }
             }
             valueChange = false;
+        }
+
+        private void dataGridView1_martix_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            valueChange = true;
         }
 
         private void dataGridView1_martix_CellMouseEnter(object sender, DataGridViewCellEventArgs e)

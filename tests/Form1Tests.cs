@@ -102,6 +102,13 @@ namespace PicFilterWindowsFormsApp1.Tests
             Call(input, "OnDragEnter",
                 new DragEventArgs(files, 0, 0, 0, DragDropEffects.All, DragDropEffects.None));
             Assert.Equal(Color.FromArgb(60, 60, 60).ToArgb(), ((Bitmap)input.Image).GetPixel(2, 1).ToArgb());
+
+            Image shown = input.Image;
+            string text = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            File.WriteAllText(text, "not a picture");
+            Call(input, "OnDragEnter", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { text }),
+                0, 0, 0, DragDropEffects.All, DragDropEffects.None));
+            Assert.Same(shown, input.Image);
         }
 
         [Fact]
@@ -198,6 +205,14 @@ namespace PicFilterWindowsFormsApp1.Tests
             Assert.Equal(Color.LightPink, grid[2, 0].Style.BackColor);
             Assert.Equal("4", grid[2, 2].Value);
             Assert.Equal("0", grid[2, 1].Value);
+
+            // The next cell is reached and typed in by keyboard alone.
+            grid.ClearSelection();
+            grid.CurrentCell = grid[0, 2];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "x";
+            grid.EndEdit();
+            Assert.Equal("0", grid[0, 2].Value);
         }
 
         [Fact]
@@ -266,14 +281,14 @@ namespace PicFilterWindowsFormsApp1.Tests
         }
 
         [Fact]
-        public void SaveAs_WritesTheOutputAsPng_AndSaysSaved()
+        public void SaveAs_WritesTheOutputAsTheChosenJpg_AndSaysSaved()
         {
             Form1 form1 = StartWithInput(Image3x3());
             Cal(form1);
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jpg");
             Get<SaveFileDialog>(form1, "saveFileDialog1").FileName = path;
             Assert.Equal("Message", Answering(() => Press(form1, "button1_saveAs")).Last());
-            Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, File.ReadAllBytes(path).Take(4));
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(path).Take(2));
             using (Bitmap saved = new Bitmap(path))
                 Assert.Equal(Color.FromArgb(60, 60, 60).ToArgb(), saved.GetPixel(2, 1).ToArgb());
         }
