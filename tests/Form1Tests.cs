@@ -87,7 +87,7 @@ namespace PicFilterWindowsFormsApp1.Tests
         }
 
         [Fact]
-        public void DragEnter_ShowsTheDroppedPicture_AndIgnoresADragWithoutFiles()
+        public void DragEnter_ShowsTheDroppedPicture_AndIgnoresADragWithoutAPicture()
         {
             Form1 form1 = Start();
             PictureBox input = Get<PictureBox>(form1, "pictureBox1_input");
