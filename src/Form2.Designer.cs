@@ -24,7 +24,7 @@ namespace PicFilterWindowsFormsApp1
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this.textBox1_sum = new System.Windows.Forms.TextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.button1_reset = new System.Windows.Forms.Button();
             this.dataGridView1_martix = new System.Windows.Forms.DataGridView();
             this.comboBox1_layersCount = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
@@ -46,15 +46,15 @@ namespace PicFilterWindowsFormsApp1
             this.textBox1_sum.Text = "1";
             this.textBox1_sum.TextChanged += new System.EventHandler(this.textBox1_sum_TextChanged);
             // 
-            // button1
+            // button1_reset
             // 
-            this.button1.Location = new System.Drawing.Point(12, 375);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 8;
-            this.button1.Text = "Reset";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_reset_Click);
+            this.button1_reset.Location = new System.Drawing.Point(12, 375);
+            this.button1_reset.Name = "button1_reset";
+            this.button1_reset.Size = new System.Drawing.Size(75, 23);
+            this.button1_reset.TabIndex = 8;
+            this.button1_reset.Text = "Reset";
+            this.button1_reset.UseVisualStyleBackColor = true;
+            this.button1_reset.Click += new System.EventHandler(this.button1_reset_Click);
             // 
             // dataGridView1_martix
             // 
@@ -183,7 +183,7 @@ namespace PicFilterWindowsFormsApp1
             this.Controls.Add(this.label1);
             this.Controls.Add(this.comboBox1_layersCount);
             this.Controls.Add(this.textBox1_sum);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.button1_reset);
             this.Controls.Add(this.dataGridView1_martix);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.MaximizeBox = false;
@@ -199,7 +199,7 @@ namespace PicFilterWindowsFormsApp1
 
         #endregion
         public System.Windows.Forms.TextBox textBox1_sum;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button1_reset;
         public System.Windows.Forms.DataGridView dataGridView1_martix;
         private System.Windows.Forms.ComboBox comboBox1_layersCount;
         private System.Windows.Forms.Label label1;

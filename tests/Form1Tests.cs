@@ -172,7 +172,7 @@ namespace PicFilterWindowsFormsApp1.Tests
 
             SetGrid(page, "7");
             page.textBox1_sum.Text = "3";
-            Press(page, "button1");
+            Press(page, "button1_reset");
             for (int i = 0; i < 5; i++)
                 for (int j = 0; j < 5; j++)
                     Assert.Equal(i == 2 && j == 2 ? "1" : "0", grid[i, j].Value);
